@@ -48,9 +48,8 @@ namespace DsApp
 
                 //ログ
                 string LogDateTime = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
-                // For example, PID 4321 becomes " (004321)". The message that follows is expected
-                // to start with its own space.
-                string LogPID = " (" + string.Format("{0:000000}", MainPs.Id) + ")";
+                // For example, PID 4321 becomes " (004321) ".
+                string LogPID = " (" + string.Format("{0:000000}", MainPs.Id) + ") ";
                 string LogBody = LogDateTime + LogPID + OutLog + Environment.NewLine;
 
                 //ファイル書き込み
@@ -583,6 +582,7 @@ namespace DsApp
                     if (5 <= cnt)
                     {
                         OutputLog("ERR 相互参照テーブルが多すぎます(5以上)DSチェック済ファイルではないと判断");
+                        factor2 = new int[0];
                     }
                     // 4つめが取れてなかったら
                     if (cnt <= 3)
