@@ -48,6 +48,7 @@ namespace DsHashChecker.Tests
             Assert.Contains("ログローテート実行", Log());
             new FormMain().Dispose();
             Assert.Equal(1000001, new FileInfo(LogPath + ".old").Length);
+            File.Delete(LogPath + ".old");
         }
 
         [Fact]
