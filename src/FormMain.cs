@@ -102,6 +102,7 @@ namespace DsApp
                     catch
                     {
                         OutputLog("ERR " + InName + "の読み込みに失敗");
+                        FileClass.ForeColor = System.Drawing.Color.Red;
                         FileClass.Text = "ファイルの読み込みに失敗しました";
                         break;
                     }
@@ -201,7 +202,10 @@ namespace DsApp
             PreflightWarnMessage.Text = "－";
             PreflightWarnMessage.Refresh();
 
+            // The image shown before, a thumbnail or an earlier NoImage, is released once replaced.
+            Image OldImage = pictureBox.Image;
             pictureBox.Image = DsHashChecker.Properties.Resources.NoImage;
+            if (OldImage != null) OldImage.Dispose();
             pictureBox.Refresh();
         }
 
@@ -750,17 +754,36 @@ namespace DsApp
                     OutputLog("INF ハッシュ(MD5)表示");
                     //ハッシュ値を含む表示
                     Hash.Text = MD5Sum(new FileInfo(TempFileName1));
-                    FileClass.ForeColor = System.Drawing.Color.Black;
-                    FileClass.Text = "DSチェック済ファイル";
+                    // A read failure reported while the segments were copied stays shown.
+                    if (FileClass.Text != "ファイルの読み込みに失敗しました")
+                    {
+                        FileClass.ForeColor = System.Drawing.Color.Black;
+                        FileClass.Text = "DSチェック済ファイル";
+                    }
 
                     /*ここから画像表示処理*/
                     FileStream FS = new FileStream(TempFileName8, FileMode.Open, FileAccess.Read);
-                    // FileStreamを指定して、Imageインスタンスを作成する
-                    Image Img = System.Drawing.Image.FromStream(FS);
-                    // FileStreamを閉じる
-                    FS.Close();
-                    // PictureBoxに表示する
-                    pictureBox.Image = Img;
+                    try
+                    {
+                        // FileStreamを指定して、Imageインスタンスを作成する
+                        Image Img = System.Drawing.Image.FromStream(FS);
+                        // PictureBoxに表示する
+                        // The Bitmap copy does not need the stream, which is closed below. Data
+                        // that is no image leaves NoImage shown.
+                        Image OldImage = pictureBox.Image;
+                        pictureBox.Image = new Bitmap(Img);
+                        OldImage.Dispose();
+                        Img.Dispose();
+                    }
+                    catch
+                    {
+                        OutputLog("WNG サムネイル取得失敗");
+                    }
+                    finally
+                    {
+                        // FileStreamを閉じる
+                        FS.Close();
+                    }
 
                     /*ここからXMLを表示する処理*/
                     OutputLog("INF XML表示開始");
@@ -771,7 +794,15 @@ namespace DsApp
                     // With no resolver, Load does not fetch external DTDs or entities that the
                     // embedded XML names.
                     Xml.XmlResolver = null;
-                    Xml.Load(xfileName);
+                    // XML that does not parse leaves the document empty, so every field below shows "－".
+                    try
+                    {
+                        Xml.Load(xfileName);
+                    }
+                    catch
+                    {
+                        OutputLog("WNG XML読み込み失敗");
+                    }
 
                     //次でLastChildNodeの値が取得できないときはNullException
                     try
@@ -1034,7 +1065,7 @@ namespace DsApp
                         {
                             FileInfo.ForeColor = System.Drawing.Color.Red;
                             TmpText = TmpText + "ファイル名または拡張子が異常です　想定されるファイル名は以下の通りです" + "\r\n" +
-                            DeliveryID.Text + "_" + OriginalFileName.Text.Substring(0, OriginalFileName.Text.Length - 4) + ".dsp" + "\r\n";
+                            DeliveryID.Text + "_" + System.IO.Path.GetFileNameWithoutExtension(OriginalFileName.Text) + ".dsp" + "\r\n";
                             OutputLog("ERR ファイル名異常(納品枠IDまたは拡張子)");
                         }
                     }
@@ -1046,7 +1077,7 @@ namespace DsApp
                         {
                             FileInfo.ForeColor = System.Drawing.Color.Red;
                             TmpText = TmpText + "拡張子が異常です　想定されるファイル名は以下の通りです" + "\r\n" +
-                            FileName.Text.Substring(0, FileName.Text.Length - 4) + ".pdf" + "\r\n";
+                            System.IO.Path.GetFileNameWithoutExtension(FileName.Text) + ".pdf" + "\r\n";
                             OutputLog("ERR ファイル名異常(納品枠IDまたは拡張子)");
                         }
                     }
@@ -1083,7 +1114,7 @@ namespace DsApp
                         FileInfo.ForeColor = System.Drawing.Color.Red;
                         FileInfo.Text = "DSチェック済PDFではありません (DS拡張情報がありません)" + "\r\n" +
                             "通常のPDFですが拡張子が異常です　想定されるファイル名は以下の通りです" + "\r\n" +
-                             FileName.Text.Substring(0, FileName.Text.Length - 4) + ".pdf";
+                             System.IO.Path.GetFileNameWithoutExtension(FileName.Text) + ".pdf";
                         OutputLog("ERR 通常のPDF(拡張子異常)");
                     }
                 }

@@ -149,6 +149,23 @@ namespace DsHashChecker.Tests
             });
         }
 
+        [Theory]
+        [InlineData(1)]
+        [InlineData(3)]
+        public void DsCheckedFile_XmlOrThumbnailThatDoesNotLoadStillFinishes(int damaged)
+        {
+            string path = WriteDs("1234567890_damaged.dsp", damaged: damaged);
+            Run(f =>
+            {
+                Drop(f, path);
+                Assert.Equal("DSチェック済ファイル", Text(f, "FileClass"));
+                Assert.Equal(damaged == 1 ? "－" : "1234567890", Text(f, "DeliveryID"));
+                Assert.Equal(damaged == 3 ? Resources.NoImage.Size : new Size(40, 60), ((PictureBox)Get(f, "pictureBox")).Image.Size);
+                Assert.Equal("処理完了", Text(f, "Info"));
+                Assert.Empty(Directory.GetFiles(TempDir));
+            });
+        }
+
         [Fact]
         public void DsCheckedFile_NoDeleteKeepsTempFiles()
         {

@@ -119,9 +119,10 @@ namespace DsHashChecker.Tests
 
         /// <summary>
         /// An ordinary PDF followed by the DS objects (XMP, XML, preview, 40x60 thumbnail, and a fifth when asked), listed in
-        /// the last xref. The stored checksum is the upper-case MD5 of the ordinary PDF unless one is given.
+        /// the last xref. The stored checksum is the upper-case MD5 of the ordinary PDF unless one is given. The object
+        /// numbered by damaged holds 100 zero bytes in place of its data.
         /// </summary>
-        public static string WriteDs(string name, string header = "%DSP", int objects = 4, string checksum = null, string omit = null)
+        public static string WriteDs(string name, string header = "%DSP", int objects = 4, string checksum = null, string omit = null, int damaged = -1)
         {
             byte[] pdf = OrdinaryPdf();
             var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<DSInfo>\n");
@@ -143,6 +144,7 @@ namespace DsHashChecker.Tests
                 new KeyValuePair<string, byte[]>("<< /Subtype /Image >>", thumb.ToArray()),
                 new KeyValuePair<string, byte[]>("<< >>", new byte[10]),
             };
+            if (damaged >= 0) parts[damaged] = new KeyValuePair<string, byte[]>(parts[damaged].Key, new byte[100]);
             var file = new MemoryStream();
             Action<string> put = s => { byte[] b = Encoding.ASCII.GetBytes(s); file.Write(b, 0, b.Length); };
             put(header);
