@@ -74,7 +74,7 @@ namespace DsApp
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.PictureBox picture;
+            System.Windows.Forms.PictureBox LOGO;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             this.FileName = new System.Windows.Forms.TextBox();
             this.Hash = new System.Windows.Forms.TextBox();
@@ -124,16 +124,16 @@ namespace DsApp
             this.pictureBox = new System.Windows.Forms.PictureBox();
             this.AllCopy = new System.Windows.Forms.Button();
             this.AVersion = new System.Windows.Forms.Label();
-            picture = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(picture)).BeginInit();
+            LOGO = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(LOGO)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.SuspendLayout();
             // 
             // LOGO
             // 
-            resources.ApplyResources(picture, "LOGO");
-            picture.Name = "LOGO";
-            picture.TabStop = false;
+            resources.ApplyResources(LOGO, "LOGO");
+            LOGO.Name = "LOGO";
+            LOGO.TabStop = false;
             // 
             // FileName
             // 
@@ -671,7 +671,7 @@ namespace DsApp
             this.Controls.Add(this.label1);
             this.Controls.Add(this.Hash);
             this.Controls.Add(this.FileName);
-            this.Controls.Add(picture);
+            this.Controls.Add(LOGO);
             this.Controls.Add(this.pictureBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
@@ -682,7 +682,7 @@ namespace DsApp
             this.Shown += new System.EventHandler(this.FormMain_Shown);
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.FormMain_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.FormMain_DragEnter);
-            ((System.ComponentModel.ISupportInitialize)(picture)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(LOGO)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
