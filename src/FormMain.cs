@@ -496,11 +496,11 @@ namespace DsApp
             string Ex = System.IO.Path.GetExtension(files[0]).ToUpper();
 
             FileStream fs = new FileStream(files[0], FileMode.Open, FileAccess.Read);
-            byte[] Array = new byte[4];
+            byte[] HeaderData = new byte[4];
             // A file shorter than 4 bytes leaves zero bytes in the buffer, which never match
             // either header.
-            fs.Read(Array, 0, 4); //4byte読込み
-            String Header = Encoding.UTF8.GetString(Array);
+            fs.Read(HeaderData, 0, 4); //4byte読込み
+            String Header = Encoding.UTF8.GetString(HeaderData);
             OutputLog("INF ヘッダ=" + Header);
             fs.Close();
 
@@ -510,8 +510,8 @@ namespace DsApp
                 OutputLog("INF ヘッダでPDFファイルまたはDSチェック済みファイルと判断");
                 String PdfFileName = files[0];
 
-                //factor2 = 相互参照テーブルのオフセット
-                int[] factor2 = new int[0];
+                //XrefOffsets = 相互参照テーブルのオフセット
+                int[] XrefOffsets = new int[0];
 
                 using (FileStream Sr = new FileStream(PdfFileName, FileMode.Open, FileAccess.Read))
                 {
@@ -566,14 +566,14 @@ namespace DsApp
                         else if (flg == true)
                         {
                             //相互参照テーブルに3が複数行記述されていて誤検知するので、相互参照テーブルのサイズを拡張
-                            System.Array.Resize(ref factor2, cnt + 1);
+                            System.Array.Resize(ref XrefOffsets, cnt + 1);
                             //相互参照テーブルを取得する
                             string[] Cont = Str.Split(' ');
                             // Only the first space-separated field of each xref line is kept.
                             // These values are used directly as byte offsets that split the file
                             // into its segments.
                             int I = int.Parse(Cont[0]);
-                            factor2[cnt] = I;//0,7705,13703,21965,27369
+                            XrefOffsets[cnt] = I;//0,7705,13703,21965,27369
                             cnt++;
                             // Reading stops at five entries, and cnt == 5 is then logged as too
                             // many, so only a table of exactly four lines goes on.
@@ -586,7 +586,7 @@ namespace DsApp
                     if (5 <= cnt)
                     {
                         OutputLog("ERR 相互参照テーブルが多すぎます(5以上)DSチェック済ファイルではないと判断");
-                        factor2 = new int[0];
+                        XrefOffsets = new int[0];
                     }
                     // 4つめが取れてなかったら
                     if (cnt <= 3)
@@ -594,40 +594,40 @@ namespace DsApp
                         OutputLog("ERR 相互参照テーブルが少なすぎます(3以下)DSチェック済ファイルではないと判断");
                     }
                     // Exactly four xref entries are required. The fifth boundary is made up from
-                    // the last endobj, so factor2 always ends with five offsets on this path, and
+                    // the last endobj, so XrefOffsets always ends with five offsets on this path, and
                     // the length check further down relies on that.
                     if (cnt == 4)
                     {
                         // 最後のendobjの直後を5つ目として設定
                         string ENDOBJ = "endobj";
-                        long Num2 = Text.LastIndexOf(ENDOBJ) + 7;
-                        System.Array.Resize(ref factor2, cnt + 1);
+                        int AfterEndObj = Text.LastIndexOf(ENDOBJ) + 7;
+                        System.Array.Resize(ref XrefOffsets, cnt + 1);
                         // The tail index is turned into an absolute file offset, and +7 steps past
                         // the six letters of "endobj" and one more byte. For example, with a
                         // 50000-byte file, RLine 1024 and the last endobj at index 900, the fifth
                         // offset is 48976 + 907 = 49883.
-                        factor2[cnt] = (int)Filesize - (int)RLine + (int)Num2;
+                        XrefOffsets[cnt] = (int)Filesize - (int)RLine + AfterEndObj;
                         //相互参照テーブル全行を表示 5つ
-                        for (int o = 0; o < factor2.Length; o++)
+                        for (int o = 0; o < XrefOffsets.Length; o++)
                         {
                             //ファイル内オフセット位置
-                            OutputLog("INF 相互参照セクション=" + factor2[o].ToString());
+                            OutputLog("INF 相互参照セクション=" + XrefOffsets[o].ToString());
                         }
                     }
                 }
 
                 //XMLファイルにDigitalSend PDF Formatが記述されているか
                 int OrgFil = 0;
-                // factor2 has five entries only when cnt was exactly 4. Every other count leaves
+                // XrefOffsets has five entries only when cnt was exactly 4. Every other count leaves
                 // OrgFil at 0, and the file takes the ordinary-PDF branch.
-                if (factor2.Length == 5)
+                if (XrefOffsets.Length == 5)
                 {
                     byte[] UniData = new byte[128];
                     using (FileStream Ur = new FileStream(PdfFileName, FileMode.Open, FileAccess.Read))
                     {
                         // The marker text must appear within the first 128 bytes of the second
                         // segment. A marker placed further in is not found.
-                        Ur.Position = factor2[1];
+                        Ur.Position = XrefOffsets[1];
                         Ur.Read(UniData, 0, 128);
                         bool Uni = Encoding.ASCII.GetString(UniData).Contains("DigitalSend PDF Format");
                         if (Uni == true)
@@ -658,9 +658,9 @@ namespace DsApp
 
                     string TempFileName1 = TemDir + TemTxt + ".1.dsp.tmp";
                     int Line = 128;
-                    // Segment 1 is the file from its start up to factor2[0]. The 4 header bytes
+                    // Segment 1 is the file from its start up to XrefOffsets[0]. The 4 header bytes
                     // are subtracted because they are written separately above.
-                    int Zan = factor2[0] - 4;
+                    int Zan = XrefOffsets[0] - 4;
                     byte[] Data = new byte[Line];
 
                     //結果表示
@@ -713,13 +713,13 @@ namespace DsApp
 
                     //2~6のファイルを書き出す
                     String TempFileName2 = TemDir + TemTxt + ".2.xmp.tmp";
-                    OutputTemp(files[0], TempFileName2, factor2[0], factor2[1], 0, 0);
+                    OutputTemp(files[0], TempFileName2, XrefOffsets[0], XrefOffsets[1], 0, 0);
                     String TempFileName3 = TemDir + TemTxt + ".3.xml.tmp";
-                    OutputTemp(files[0], TempFileName3, factor2[1], factor2[2], 0, 0);
+                    OutputTemp(files[0], TempFileName3, XrefOffsets[1], XrefOffsets[2], 0, 0);
                     String TempFileName4 = TemDir + TemTxt + ".4.pre.tmp";
-                    OutputTemp(files[0], TempFileName4, factor2[2], factor2[3], 0, 0);
+                    OutputTemp(files[0], TempFileName4, XrefOffsets[2], XrefOffsets[3], 0, 0);
                     String TempFileName5 = TemDir + TemTxt + ".5.thm.tmp";
-                    OutputTemp(files[0], TempFileName5, factor2[3], factor2[4], 0, 0);
+                    OutputTemp(files[0], TempFileName5, XrefOffsets[3], XrefOffsets[4], 0, 0);
                     //5のファイルを再度書き出す
                     String TempFileName6 = TemDir + TemTxt + ".6.trim.xml";
                     int StPosTmp = 0;
@@ -730,22 +730,22 @@ namespace DsApp
                     // Together with OutputTemp's length rule, this leaves a copy length of
                     // (endstream index - start). For example, with stream at index 20 and
                     // endstream at 500, the bytes 28..499 of the segment are copied: 472 bytes.
-                    EnPosTmp = (factor2[2] - factor2[1]) + StPosTmp - InvOffset(TempFileName3, "endstream");//XML内endstreamの位置
-                    OutputTemp(files[0], TempFileName6, factor2[1], factor2[2], StPosTmp, EnPosTmp);
+                    EnPosTmp = (XrefOffsets[2] - XrefOffsets[1]) + StPosTmp - InvOffset(TempFileName3, "endstream");//XML内endstreamの位置
+                    OutputTemp(files[0], TempFileName6, XrefOffsets[1], XrefOffsets[2], StPosTmp, EnPosTmp);
                     //7のファイルを再度書き出す
                     String TempFileName7 = TemDir + TemTxt + ".7.trim.pre.jpg";
                     // This is the same stream trimming as above, applied to the third segment,
                     // whose data is loaded as an image for preview.
                     StPosTmp = InvOffset(TempFileName4, "stream") + 8;
-                    EnPosTmp = (factor2[3] - factor2[2]) + StPosTmp - InvOffset(TempFileName4, "endstream");
-                    OutputTemp(files[0], TempFileName7, factor2[2], factor2[3], StPosTmp, EnPosTmp);
+                    EnPosTmp = (XrefOffsets[3] - XrefOffsets[2]) + StPosTmp - InvOffset(TempFileName4, "endstream");
+                    OutputTemp(files[0], TempFileName7, XrefOffsets[2], XrefOffsets[3], StPosTmp, EnPosTmp);
                     //8のファイルを再度書き出す
                     String TempFileName8 = TemDir + TemTxt + ".8.trim.thm.jpg";
                     // Segment 5 runs up to the synthesized fifth offset. Its stream content is
                     // what the PictureBox shows.
                     StPosTmp = InvOffset(TempFileName5, "stream") + 8;
-                    EnPosTmp = (factor2[4] - factor2[3]) + StPosTmp - InvOffset(TempFileName5, "endstream");
-                    OutputTemp(files[0], TempFileName8, factor2[3], factor2[4], StPosTmp, EnPosTmp);
+                    EnPosTmp = (XrefOffsets[4] - XrefOffsets[3]) + StPosTmp - InvOffset(TempFileName5, "endstream");
+                    OutputTemp(files[0], TempFileName8, XrefOffsets[3], XrefOffsets[4], StPosTmp, EnPosTmp);
 
                     String[] TempFile = { TempFileName1, TempFileName2, TempFileName3, TempFileName4, TempFileName5, TempFileName6, TempFileName7, TempFileName8 };
                     /*テンポラリ書き出し終わり*/
