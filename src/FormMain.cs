@@ -68,7 +68,6 @@ namespace DsApp
         public int OutputTemp(string InName, string OutName, int SPosition, int EPosition, int StartOffset, int EndOffset)
         {
             OutputLog("INF 一時ファイル作成");
-            string AppPath = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             int Line = 128;
             byte[] Data = new byte[Line];
@@ -499,7 +498,7 @@ namespace DsApp
             byte[] HeaderData = new byte[4];
             // A file shorter than 4 bytes leaves zero bytes in the buffer, which never match
             // either header.
-            fs.Read(HeaderData, 0, 4); //4byte読込み
+            fs.Read(HeaderData, 0, HeaderData.Length); //4byte読込み
             String Header = Encoding.UTF8.GetString(HeaderData);
             OutputLog("INF ヘッダ=" + Header);
             fs.Close();
@@ -572,8 +571,7 @@ namespace DsApp
                             // Only the first space-separated field of each xref line is kept.
                             // These values are used directly as byte offsets that split the file
                             // into its segments.
-                            int I = int.Parse(Cont[0]);
-                            XrefOffsets[cnt] = I;//0,7705,13703,21965,27369
+                            XrefOffsets[cnt] = int.Parse(Cont[0]);//0,7705,13703,21965,27369
                             cnt++;
                             // Reading stops at five entries, and cnt == 5 is then logged as too
                             // many, so only a table of exactly four lines goes on.
@@ -628,7 +626,7 @@ namespace DsApp
                         // The marker text must appear within the first 128 bytes of the second
                         // segment. A marker placed further in is not found.
                         Ur.Position = XrefOffsets[1];
-                        Ur.Read(UniData, 0, 128);
+                        Ur.Read(UniData, 0, UniData.Length);
                         bool Uni = Encoding.ASCII.GetString(UniData).Contains("DigitalSend PDF Format");
                         if (Uni == true)
                         {
@@ -675,7 +673,7 @@ namespace DsApp
                         // "%PDF", so both kinds of file hash the same content. The rest is copied
                         // from byte 4 onward.
                         byte[] Head = { 0x25, 0x50, 0x44, 0x46 };
-                        ww.Write(Head, 0, 4);
+                        ww.Write(Head, 0, Head.Length);
                         rr.Position = 4;
 
                         while (true)
@@ -787,7 +785,6 @@ namespace DsApp
 
                     /*ここからXMLを表示する処理*/
                     OutputLog("INF XML表示開始");
-                    string xfileName = TempFileName6;
 
                     //XMLファイルを開く
                     XmlDocument Xml = new XmlDocument();
@@ -797,7 +794,7 @@ namespace DsApp
                     // XML that does not parse leaves the document empty, so every field below shows "－".
                     try
                     {
-                        Xml.Load(xfileName);
+                        Xml.Load(TempFileName6);
                     }
                     catch
                     {
